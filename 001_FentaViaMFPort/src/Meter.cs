@@ -69,8 +69,7 @@ namespace FentaVia.MFPort
          public const string RESET_ANALOG = "Rana";
          public const string RESET_ZERO = "Rezr";
          /// <summary>
-         /// The MFM zero command uses this header. "Zero" has no case in Parse, so its replies
-         /// raise ErrorEvent.
+         /// The MFM zero command uses this header. Its replies raise ResetZeroEvent like "Rezr".
          /// </summary>
          public const string ZERO = "Zero"; // moved from rezr for MFM
          public const string TEST = "Test";
@@ -582,7 +581,11 @@ namespace FentaVia.MFPort
             case CMNDS.RESET_ANALOG:
                OnResetAnalogEvent(meArgs);
                break;
+            case CMNDS.RESET_TEMPCOMP:
+               OnResetTCEvent(meArgs);
+               break;
             case CMNDS.RESET_ZERO:
+            case CMNDS.ZERO:
                OnResetZeroEvent(meArgs);
                break;
             case CMNDS.TEST:
@@ -812,7 +815,7 @@ namespace FentaVia.MFPort
                break;
             default:
                // Any header with no case above ends up here. That includes "Errr" itself, "Setp",
-               // "Rstc", "Zero", "Psfl" written as "PSFL", "MFGN" aside, the write headers without
+               // "Psfl" written as "PSFL", "MFGN" aside, the write headers without
                // a case ("PSFL", "TEMP", "TDIF", "TSPM", "TTOT"), "?Ver" and "?Srn". Matching is
                // exact and case-sensitive.
                OnErrorEvent(meArgs);
@@ -1425,7 +1428,7 @@ namespace FentaVia.MFPort
       }
 
       /// <summary>
-      /// No case in Parse or ParseFactory calls OnResetTCEvent; a "Rstc" reply raises ErrorEvent.
+      /// Raised by a "Rstc" reply.
       /// </summary>
       public event MeterDelegate ResetTCEvent;
       protected virtual void OnResetTCEvent(MFPort.MeterEventArgs e)

@@ -6,5 +6,5 @@ namespace FentaVia.MFPort
     /// <param name="sender">The Meter whose event is 
     /// being asserted.</param>
     /// <param name="e">Event arguments.</param>
-    public delegate void MeterDelegate(object sender, MeterEventArgs e);
+    public delegate void MeterDelegate(object sender, MFPort.MeterEventArgs e);
 }

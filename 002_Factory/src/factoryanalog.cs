@@ -838,10 +838,12 @@ namespace Factory
 		/// <summary>
 		/// The meter raises its events on a thread other than the UI thread, so the update is
 		/// marshalled back to the thread that created the box. Invoke is synchronous and waits
-		/// until the text has been set.
+		/// until the text has been set. A reply that arrives after the form is disposed is dropped.
 		/// </summary>
 		private void SetFactoryUserText(TextBox tb,string text)
 		{
+			if(this.IsDisposed)
+				return;
 			// InvokeRequired required compares the thread ID of the
 			// calling thread to the thread ID of the creating thread.
 			// If these threads are different, it returns true.

@@ -144,20 +144,27 @@ namespace C50User485
 
         /// <summary>
         /// Closes the form from any thread; reply events can arrive off the UI thread, so the call
-        /// is marshalled with Invoke when needed.
+        /// is marshalled with Invoke when needed. Exceptions are swallowed as in SetParamName, so
+        /// a reply that arrives after the form is closed does not reach the meter's event thread.
         /// </summary>
         private void FormClose()
         {
-            // Invoke is synchronous, so the reply thread waits until Close has run on the UI
-            // thread.
-            if (base.InvokeRequired)
+            try
             {
-                FormCloseCallback method = new FormCloseCallback(this.FormClose);
-                base.Invoke(method, new object[0]);
+                // Invoke is synchronous, so the reply thread waits until Close has run on the UI
+                // thread.
+                if (base.InvokeRequired)
+                {
+                    FormCloseCallback method = new FormCloseCallback(this.FormClose);
+                    base.Invoke(method, new object[0]);
+                }
+                else
+                {
+                    base.Close();
+                }
             }
-            else
+            catch (Exception)
             {
-                base.Close();
             }
         }
 
