@@ -51,7 +51,6 @@ namespace FentaVia.MFPort
       public MFPort(MeterParameters.MeterParameters.PortParameters portParams)
       {
          this.portParams = portParams;
-         this.port.NewLine = "\r\n";
          this.port.ReadTimeout = 200;
       }
 
@@ -238,16 +237,17 @@ namespace FentaVia.MFPort
 
       /// <summary>
       /// Reads reply lines while the port is open and raises MessageReceivedEvent for each one
-      /// whose LRC matches; a line that does not is dropped.
+      /// whose LRC matches; a line that does not is dropped. A line is gathered a character at a
+      /// time, so a read timeout in the middle of a line loses nothing.
       /// </summary>
       private void ReadReplies()
       {
+         string line = "";
          while (this.port.IsOpen)
          {
-            string line;
             try
             {
-               line = this.port.ReadLine();
+               line += (char)this.port.ReadChar();
             }
             catch (TimeoutException)
             {
@@ -257,24 +257,37 @@ namespace FentaVia.MFPort
             {
                return; // the port was closed under the read
             }
-            int start = line.IndexOf(':');
-            if (start < 0 || line.Length - start < 9)
+            if (line.EndsWith("\r\n"))
             {
-               continue;
+               this.Receive(line.Substring(0, line.Length - 2));
+               line = "";
             }
-            string address = line.Substring(start + 1, 2);
-            string body = line.Substring(start + 3, line.Length - start - 5);
-            string lrc = line.Substring(line.Length - 2);
-            if (lrc != Lrc(address + body))
-            {
-               continue;
-            }
-            this.header = body.Substring(0, 4);
-            this.data = body.Substring(4);
-            if (this.MessageReceivedEvent != null)
-            {
-               this.MessageReceivedEvent(this, new MeterEventArgs(address, this.header, this.data, lrc));
-            }
+         }
+      }
+
+      /// <summary>
+      /// Splits one reply line into address, header, data and LRC, and raises
+      /// MessageReceivedEvent when the LRC matches.
+      /// </summary>
+      private void Receive(string line)
+      {
+         int start = line.IndexOf(':');
+         if (start < 0 || line.Length - start < 9)
+         {
+            return;
+         }
+         string address = line.Substring(start + 1, 2);
+         string body = line.Substring(start + 3, line.Length - start - 5);
+         string lrc = line.Substring(line.Length - 2);
+         if (lrc != Lrc(address + body))
+         {
+            return;
+         }
+         this.header = body.Substring(0, 4);
+         this.data = body.Substring(4);
+         if (this.MessageReceivedEvent != null)
+         {
+            this.MessageReceivedEvent(this, new MeterEventArgs(address, this.header, this.data, lrc));
          }
       }
    }

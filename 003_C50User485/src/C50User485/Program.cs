@@ -32,7 +32,6 @@ namespace C50User485
             {
                 MessageBox.Show("Cannot open " + mp.PortHost.Name + ": " + ex.Message, "C50User485");
             }
-            Application.EnableVisualStyles();
             Application.Run(new MainForm(new FlowClass.FlowClass(meter, mp)));
         }
     }
