@@ -72,7 +72,7 @@ namespace Factory
 		private Thread MeterCommandList;
 		private EventWaitHandle meterWait;
 		/// <summary>
-		/// The meter event subscriptions are not removed here, so the meter keeps holding
+		/// The meter event subscriptions are removed here, so the meter no longer holds
 		/// references to this form after it closes.
 		/// </summary>
 		protected override void Dispose( bool disposing )
@@ -83,6 +83,30 @@ namespace Factory
 				{
 					components.Dispose();
 				}
+				meter.FactoryOut10SpanEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryOut10SpanEvent);
+				meter.FactoryOut10ZeroEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryOut10ZeroEvent);
+				meter.FactoryOut1ZeroEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryOut1ZeroEvent);
+				meter.FactoryOut20SpanEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryOut20SpanEvent);
+				meter.FactoryOut20ZeroEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryOut20ZeroEvent);
+				meter.FactoryOut4ZeroEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryOut4ZeroEvent);
+				meter.FactoryOut5SpanEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryOut5SpanEvent);
+				meter.FactoryOut5ZeroEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryOut5ZeroEvent);
+				meter.FactoryIn10SpanEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryIn10SpanEvent);
+				meter.FactoryIn10ZeroEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryIn10ZeroEvent);
+				meter.FactoryIn1ZeroEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryIn1ZeroEvent);
+				meter.FactoryIn20SpanEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryIn20SpanEvent);
+				meter.FactoryIn20ZeroEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryIn20ZeroEvent);
+				meter.FactoryIn4ZeroEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryIn4ZeroEvent);
+				meter.FactoryIn5SpanEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryIn5SpanEvent);
+				meter.FactoryIn5ZeroEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryIn5ZeroEvent);
+				meter.FactoryMeasured10SpanEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryMeasured10SpanEvent);
+				meter.FactoryMeasured10ZeroEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryMeasured10ZeroEvent);
+				meter.FactoryMeasured1ZeroEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryMeasured1ZeroEvent);
+				meter.FactoryMeasured20SpanEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryMeasured20SpanEvent);
+				meter.FactoryMeasured20ZeroEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryMeasured20ZeroEvent);
+				meter.FactoryMeasured4ZeroEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryMeasured4ZeroEvent);
+				meter.FactoryMeasured5SpanEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryMeasured5SpanEvent);
+				meter.FactoryMeasured5ZeroEvent -= new FentaVia.MFPort.MeterDelegate(this.meter_FactoryMeasured5ZeroEvent);
 			}
 			base.Dispose( disposing );
 		}
@@ -558,9 +582,9 @@ namespace Factory
 		/// </summary>
 		public FactoryAnalog(FentaVia.MFPort.Meter ccm)
 		{
-			// The handle starts signalled and resets itself on each wait, so the first WaitOne
-			// returns at once and afterwards each handler's Set releases exactly one pending wait.
-			meterWait = new EventWaitHandle(true,EventResetMode.AutoReset);
+			// The handle starts unsignalled and resets itself on each wait, so each handler's Set
+			// releases exactly the wait that follows its own read.
+			meterWait = new EventWaitHandle(false,EventResetMode.AutoReset);
 			meter = ccm;
 			InitializeComponent();
 
@@ -624,10 +648,8 @@ namespace Factory
 			// span columns in the grid.
 			meter.ReadFactoryMeter("So5_","");
 			meterWait.WaitOne(300,true);
-			// No wait follows this read, so So20 is sent straight after So10. The So10 reply may
-			// then release the wait meant for So20, and the So20 reply is left to set the handle
-			// for the Zi5_ wait.
 			meter.ReadFactoryMeter("So10","");
+			meterWait.WaitOne(300,true);
 			meter.ReadFactoryMeter("So20","");
 			meterWait.WaitOne(300,true);
 

@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Factory;
 using FentaVia.MFPort;
@@ -67,6 +69,44 @@ namespace C50User485.Tests
                     Assert.True(SerialLine.Pump(() => form.IsDisposed, 3000));
                 }
             }
+        }
+
+        [Fact]
+        public void ClosedDialogsAreLetGoByTheMeter()
+        {
+            using (SerialLine line = new SerialLine())
+            {
+                line.StartMeter("Type=C50", "Fsdc=25.31 40.00 1037", "Strm=On");
+                FlowClass.FlowClass fc = new FlowClass.FlowClass(line.Meter, line.Mp);
+                WeakReference[] forms =
+                {
+                    ShowAndClose(() => new GetParamsForm(fc), line.Meter),
+                    ShowAndClose(() => new FactoryAnalog(line.Meter), line.Meter)
+                };
+                for (int i = 0; i < forms.Length; i++)
+                {
+                    // FactoryAnalog's read thread holds the form until its last read times out.
+                    Assert.True(SerialLine.Pump(() => { GC.Collect(); GC.WaitForPendingFinalizers(); return !forms[i].IsAlive; }, 20000), "dialog " + i + " is still held");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Opens the dialog, sends a flow reading (Get Parameters closes on it), then closes and
+        /// disposes it as the main window does.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static WeakReference ShowAndClose(Func<Form> open, Meter meter)
+        {
+            Form dialog = open();
+            using (Form form = dialog)
+            {
+                form.Show();
+                meter.ReadMeter("Fsdc", "");
+                SerialLine.Pump(() => false, 500);
+                form.Close();
+            }
+            return new WeakReference(dialog);
         }
 
         [Fact]

@@ -30,8 +30,8 @@ namespace C50User485
             this.meter = fc.Meter;
             this.mp = fc.Mp;
             this.InitializeComponent();
-            // The form subscribes to every meter event but never unsubscribes, so these handlers
-            // stay attached to the shared meter after the form closes.
+            // The form subscribes to every meter event; Dispose removes these handlers from the
+            // shared meter.
             this.meter.FlowEvent += new MeterDelegate(this.meter_FlowEvent);
             this.meter.FlowSetpointDacEvent += new MeterDelegate(this.meter_FlowSetpointDacEvent);
             this.meter.SetpointSourceEvent += new MeterDelegate(this.meter_SetpointSourceEvent);
@@ -131,13 +131,74 @@ namespace C50User485
         }
 
         /// <summary>
-        /// Disposes designer components; event subscriptions on the meter are not removed here.
+        /// Disposes designer components and removes the event subscriptions on the meter, so
+        /// later replies no longer reach this form.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+            }
+            if (disposing)
+            {
+                this.meter.FlowEvent -= new MeterDelegate(this.meter_FlowEvent);
+                this.meter.FlowSetpointDacEvent -= new MeterDelegate(this.meter_FlowSetpointDacEvent);
+                this.meter.SetpointSourceEvent -= new MeterDelegate(this.meter_SetpointSourceEvent);
+                this.meter.FlowSetpointRDiffEvent -= new MeterDelegate(this.meter_FlowSetpointRDiffEvent);
+                this.meter.SetpointEvent -= new MeterDelegate(this.meter_SetpointEvent);
+                this.meter.FullScaleEvent -= new MeterDelegate(this.meter_FullScaleEvent);
+                this.meter.UnitIndexEvent -= new MeterDelegate(this.meter_UnitIndexEvent);
+                this.meter.SetpointIndexEvent -= new MeterDelegate(this.meter_SetpointIndexEvent);
+                this.meter.OutputIndexEvent -= new MeterDelegate(this.meter_OutputIndexEvent);
+                this.meter.ValveIndexEvent -= new MeterDelegate(this.meter_ValveIndexEvent);
+                this.meter.PassWordEvent -= new MeterDelegate(this.meter_PassWordEvent);
+                this.meter.GasIndexEvent -= new MeterDelegate(this.meter_GasIndexEvent);
+                this.meter.StreamEvent -= new MeterDelegate(this.meter_StreamEvent);
+                this.meter.VersionNumberEvent -= new MeterDelegate(this.meter_VersionNumberEvent);
+                this.meter.SerialNumberEvent -= new MeterDelegate(this.meter_SerialNumberEvent);
+                this.meter.ManufactureNumberEvent -= new MeterDelegate(this.meter_ManufactureNumberEvent);
+                this.meter.DateEvent -= new MeterDelegate(this.meter_DateEvent);
+                this.meter.TypeEvent -= new MeterDelegate(this.meter_TypeEvent);
+                this.meter.SyncEvent -= new MeterDelegate(this.meter_SyncEvent);
+                this.meter.TCTemperatureEvent -= new MeterDelegate(this.meter_TCTemperatureEvent);
+                this.meter.TCDiffDeltaEvent -= new MeterDelegate(this.meter_TCDiffDeltaEvent);
+                this.meter.TCSpanModifierEvent -= new MeterDelegate(this.meter_TCSpanModifierEvent);
+                this.meter.TCTotalBVEvent -= new MeterDelegate(this.meter_TCTotalBVEvent);
+                this.meter.TCMinMaxEvent -= new MeterDelegate(this.meter_TCMinMaxEvent);
+                this.meter.GasNameEvent -= new MeterDelegate(this.meter_GasNameEvent);
+                this.meter.GasKFactorEvent -= new MeterDelegate(this.meter_GasKFactorEvent);
+                this.meter.GasDensityEvent -= new MeterDelegate(this.meter_GasDensityEvent);
+                this.meter.GasZeroEvent -= new MeterDelegate(this.meter_GasZeroEvent);
+                this.meter.GasSpanEvent -= new MeterDelegate(this.meter_GasSpanEvent);
+                this.meter.GasFullScaleEvent -= new MeterDelegate(this.meter_GasFullScaleEvent);
+                this.meter.GasPointsEvent -= new MeterDelegate(this.meter_GasPointsEvent);
+                this.meter.CaliDiffDataEvent -= new MeterDelegate(this.meter_CaliDiffDataEvent);
+                this.meter.CaliFlowDataEvent -= new MeterDelegate(this.meter_CaliFlowDataEvent);
+                this.meter.In10SpanEvent -= new MeterDelegate(this.meter_In10SpanEvent);
+                this.meter.In10ZeroEvent -= new MeterDelegate(this.meter_In10ZeroEvent);
+                this.meter.In1ZeroEvent -= new MeterDelegate(this.meter_In1ZeroEvent);
+                this.meter.In20SpanEvent -= new MeterDelegate(this.meter_In20SpanEvent);
+                this.meter.In20ZeroEvent -= new MeterDelegate(this.meter_In20ZeroEvent);
+                this.meter.In4ZeroEvent -= new MeterDelegate(this.meter_In4ZeroEvent);
+                this.meter.In5SpanEvent -= new MeterDelegate(this.meter_In5SpanEvent);
+                this.meter.In5ZeroEvent -= new MeterDelegate(this.meter_In5ZeroEvent);
+                this.meter.Out10SpanEvent -= new MeterDelegate(this.meter_Out10SpanEvent);
+                this.meter.Out10ZeroEvent -= new MeterDelegate(this.meter_Out10ZeroEvent);
+                this.meter.Out1ZeroEvent -= new MeterDelegate(this.meter_Out1ZeroEvent);
+                this.meter.Out20SpanEvent -= new MeterDelegate(this.meter_Out20SpanEvent);
+                this.meter.Out20ZeroEvent -= new MeterDelegate(this.meter_Out20ZeroEvent);
+                this.meter.Out4ZeroEvent -= new MeterDelegate(this.meter_Out4ZeroEvent);
+                this.meter.Out5SpanEvent -= new MeterDelegate(this.meter_Out5SpanEvent);
+                this.meter.Out5ZeroEvent -= new MeterDelegate(this.meter_Out5ZeroEvent);
+                this.meter.Measured10SpanEvent -= new MeterDelegate(this.meter_Measured10SpanEvent);
+                this.meter.Measured10ZeroEvent -= new MeterDelegate(this.meter_Measured10ZeroEvent);
+                this.meter.Measured1ZeroEvent -= new MeterDelegate(this.meter_Measured1ZeroEvent);
+                this.meter.Measured20SpanEvent -= new MeterDelegate(this.meter_Measured20SpanEvent);
+                this.meter.Measured20ZeroEvent -= new MeterDelegate(this.meter_Measured20ZeroEvent);
+                this.meter.Measured4ZeroEvent -= new MeterDelegate(this.meter_Measured4ZeroEvent);
+                this.meter.Measured5SpanEvent -= new MeterDelegate(this.meter_Measured5SpanEvent);
+                this.meter.Measured5ZeroEvent -= new MeterDelegate(this.meter_Measured5ZeroEvent);
             }
             base.Dispose(disposing);
         }
