@@ -305,9 +305,9 @@ namespace FentaVia.MFPort
       /// <param name="e"></param>
       void mf_MessageReceivedEvent(object sender, MFPort.MeterEventArgs e)
       {
-         // "Fctr" is the same text as CMNDS.FACTORY. Factory replies carry a second header inside
-         // their data, so they are unpacked and dispatched by that inner header instead.
-         if (e.Header == "Fctr")
+         // Factory replies carry a second header inside their data, so they are unpacked and
+         // dispatched by that inner header instead.
+         if (e.Header == CMNDS.FACTORY)
             ParseFactory(e);
          else
             Parse(e);
@@ -536,7 +536,7 @@ namespace FentaVia.MFPort
                break;
             // The upper-case write header "MFGN" is routed to the same event as the read header
             // "Mfgn". Subscribers receive both and can only tell them apart by e.Header.
-            case "MFGN":
+            case CMNDS.WRITE_MANUFACTURE_NUMBER:
                OnManufactureNumberEvent(meArgs);
                break;
             case CMNDS.DATE:
