@@ -24,7 +24,7 @@ namespace C50User485
         /// Takes the meter and its parameter host from the supplied object; the reads are issued
         /// from the constructor, before the form is shown.
         /// </summary>
-        public GetParamsForm(global::FlowClass.FlowClass fc)
+        public GetParamsForm(FlowClass.FlowClass fc)
         {
             this.paramStart = false;
             this.meter = fc.Meter;
@@ -214,14 +214,14 @@ namespace C50User485
             {
                 // Invoke is synchronous, so the reply thread waits until Close has run on the UI
                 // thread.
-                if (base.InvokeRequired)
+                if (this.InvokeRequired)
                 {
                     FormCloseCallback method = new FormCloseCallback(this.FormClose);
-                    base.Invoke(method, new object[0]);
+                    this.Invoke(method, new object[0]);
                 }
                 else
                 {
-                    base.Close();
+                    this.Close();
                 }
             }
             catch (Exception)
@@ -233,31 +233,31 @@ namespace C50User485
         {
             this.paramsValueBox = new TextBox();
             this.paramsNameLabel = new Label();
-            base.SuspendLayout();
-            this.paramsValueBox.Location = new Point(0x26, 0x26);
+            this.SuspendLayout();
+            this.paramsValueBox.Location = new Point(38, 38);
             this.paramsValueBox.Name = "paramsValueBox";
-            this.paramsValueBox.Size = new Size(0xd3, 20);
+            this.paramsValueBox.Size = new Size(211, 20);
             this.paramsValueBox.TabIndex = 0;
             this.paramsValueBox.Text = "Parameter Value";
             this.paramsNameLabel.AutoSize = true;
-            this.paramsNameLabel.Location = new Point(40, 0x15);
+            this.paramsNameLabel.Location = new Point(40, 21);
             this.paramsNameLabel.Name = "paramsNameLabel";
-            this.paramsNameLabel.Size = new Size(0x56, 13);
+            this.paramsNameLabel.Size = new Size(86, 13);
             this.paramsNameLabel.TabIndex = 1;
             this.paramsNameLabel.Text = "Parameter Name";
-            base.AutoScaleDimensions = new SizeF(6f, 13f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x13e, 0x5e);
-            base.Controls.Add(this.paramsNameLabel);
-            base.Controls.Add(this.paramsValueBox);
-            base.FormBorderStyle = FormBorderStyle.Fixed3D;
-            base.MaximizeBox = false;
-            base.MinimizeBox = false;
-            base.Name = "GetParamsForm";
-            base.StartPosition = FormStartPosition.CenterParent;
+            this.AutoScaleDimensions = new SizeF(6f, 13f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(318, 94);
+            this.Controls.Add(this.paramsNameLabel);
+            this.Controls.Add(this.paramsValueBox);
+            this.FormBorderStyle = FormBorderStyle.Fixed3D;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "GetParamsForm";
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Get Parameters ";
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         private void meter_DateEvent(object sender, MFPort.MeterEventArgs e)
@@ -650,8 +650,7 @@ namespace C50User485
                 if (this.paramsNameLabel.InvokeRequired)
                 {
                     ParamLabelCallback method = new ParamLabelCallback(this.SetParamName);
-                    object[] args = new object[] { name };
-                    base.Invoke(method, args);
+                    this.Invoke(method, new object[] { name });
                 }
                 else
                 {
@@ -675,8 +674,7 @@ namespace C50User485
                 if (this.paramsValueBox.InvokeRequired)
                 {
                     ParamValueCallback method = new ParamValueCallback(this.SetParamValue);
-                    object[] args = new object[] { value };
-                    base.Invoke(method, args);
+                    this.Invoke(method, new object[] { value });
                 }
                 else
                 {
